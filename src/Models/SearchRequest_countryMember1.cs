@@ -1,0 +1,56 @@
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace DraroVia.Models {
+    /// <summary>
+    /// Object form of country. It declares no properties, so all of its content lives in
+    /// AdditionalData.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    public class SearchRequest_countryMember1 : IAdditionalDataHolder, IParsable
+    {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>
+        /// Instantiates a new <see cref="SearchRequest_countryMember1"/> and sets the default values.
+        /// </summary>
+        public SearchRequest_countryMember1()
+        {
+            // Created empty so that merging and writing always have a dictionary to use.
+            AdditionalData = new Dictionary<string, object>();
+        }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="SearchRequest_countryMember1"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static global::DraroVia.Models.SearchRequest_countryMember1 CreateFromDiscriminatorValue(IParseNode parseNode)
+        {
+            // The node is only checked for null, and a new empty instance is always returned.
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            return new global::DraroVia.Models.SearchRequest_countryMember1();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers()
+        {
+            // Empty on purpose, so every incoming key is stored in AdditionalData.
+            return new Dictionary<string, Action<IParseNode>>
+            {
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public virtual void Serialize(ISerializationWriter writer)
+        {
+            // Only the passthrough data is written, so an instance without extra keys is written
+            // as an empty object.
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using DraroVia.Models;
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace DraroVia.Models {
+    // Alternative form for a delivered_at with no timestamp. It declares no properties, so all
+    // received keys go to AdditionalData.
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    #pragma warning disable CS1591
+    public class WebhookDeliveryPublic_delivered_atMember1 : IAdditionalDataHolder, IParsable 
+    #pragma warning restore CS1591
+    {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>
+        /// Instantiates a new <see cref="global::DraroVia.Models.WebhookDeliveryPublic_delivered_atMember1"/> and sets the default values.
+        /// </summary>
+        public WebhookDeliveryPublic_delivered_atMember1()
+        {
+            // Starts empty, because AdditionalData is the only state this type holds.
+            AdditionalData = new Dictionary<string, object>();
+        }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="global::DraroVia.Models.WebhookDeliveryPublic_delivered_atMember1"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static global::DraroVia.Models.WebhookDeliveryPublic_delivered_atMember1 CreateFromDiscriminatorValue(IParseNode parseNode)
+        {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            // Always returns a new empty instance, since there is nothing to discriminate on.
+            return new global::DraroVia.Models.WebhookDeliveryPublic_delivered_atMember1();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers()
+        {
+            // The empty map makes every key unknown, so each one is stored in AdditionalData.
+            return new Dictionary<string, Action<IParseNode>>();
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public virtual void Serialize(ISerializationWriter writer)
+        {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            // This is the only output. Without it the member would serialize as an empty object.
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}
