@@ -33,4 +33,14 @@ namespace DraroVia.Models
         [EnumMember(Value = "pdf")]
         Pdf,
     }
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    public enum ScrapeRequest_routing_mode
+    {
+        [EnumMember(Value = "auto")]
+        Auto,
+        [EnumMember(Value = "http_only")]
+        HttpOnly,
+        [EnumMember(Value = "browser_only")]
+        BrowserOnly,
+    }
 }
