@@ -40,6 +40,13 @@ namespace DraroVia.V1 {
             get => new global::DraroVia.V1.Crawl.CrawlRequestBuilder(PathParameters, RequestAdapter);
         }
         /// <summary>
+        /// The crawlRuns property
+        /// </summary>
+        public global::DraroVia.V1.CrawlRuns.CrawlRunsRequestBuilder CrawlRuns
+        {
+            get => new global::DraroVia.V1.CrawlRuns.CrawlRunsRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
         /// The datasets property
         /// </summary>
         public global::DraroVia.V1.Datasets.DatasetsRequestBuilder Datasets
@@ -59,6 +66,69 @@ namespace DraroVia.V1 {
         public global::DraroVia.V1.Extract.ExtractRequestBuilder Extract
         {
             get => new global::DraroVia.V1.Extract.ExtractRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
+        /// The kv property
+        /// </summary>
+        public global::DraroVia.V1.Kv.KvRequestBuilder Kv
+        {
+            get => new global::DraroVia.V1.Kv.KvRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
+        /// The map property
+        /// </summary>
+        public global::DraroVia.V1.Map.MapRequestBuilder Map
+        {
+            get => new global::DraroVia.V1.Map.MapRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
+        /// The profiles property
+        /// </summary>
+        public global::DraroVia.V1.Profiles.ProfilesRequestBuilder Profiles
+        {
+            get => new global::DraroVia.V1.Profiles.ProfilesRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
+        /// The recordings property
+        /// </summary>
+        public global::DraroVia.V1.Recordings.RecordingsRequestBuilder Recordings
+        {
+            get => new global::DraroVia.V1.Recordings.RecordingsRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
+        /// The schedules property
+        /// </summary>
+        public global::DraroVia.V1.Schedules.SchedulesRequestBuilder Schedules
+        {
+            get => new global::DraroVia.V1.Schedules.SchedulesRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
+        /// The scrape property
+        /// </summary>
+        public global::DraroVia.V1.Scrape.ScrapeRequestBuilder Scrape
+        {
+            get => new global::DraroVia.V1.Scrape.ScrapeRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
+        /// The search property
+        /// </summary>
+        public global::DraroVia.V1.Search.SearchRequestBuilder Search
+        {
+            get => new global::DraroVia.V1.Search.SearchRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
+        /// The sessions property
+        /// </summary>
+        public global::DraroVia.V1.Sessions.SessionsRequestBuilder Sessions
+        {
+            get => new global::DraroVia.V1.Sessions.SessionsRequestBuilder(PathParameters, RequestAdapter);
+        }
+        /// <summary>
+        /// The webhooks property
+        /// </summary>
+        public global::DraroVia.V1.Webhooks.WebhooksRequestBuilder Webhooks
+        {
+            get => new global::DraroVia.V1.Webhooks.WebhooksRequestBuilder(PathParameters, RequestAdapter);
         }
         /// <summary>
         /// Instantiates a new <see cref="global::DraroVia.V1.V1RequestBuilder"/> and sets the default values.

@@ -41,4 +41,11 @@ public sealed class FakeHandler : HttpMessageHandler
 
     public static HttpResponseMessage Json(string json, int status = 200, string contentType = "application/json")
         => new((HttpStatusCode)status) { Content = new StringContent(json, Encoding.UTF8, contentType) };
+
+    /// <summary>A client over a fake handler that answers every request with the given function.</summary>
+    public static (TalnoNix.DraroViaClient Client, FakeHandler Handler) Client(Func<Sent, HttpResponseMessage> respond)
+    {
+        var handler = new FakeHandler(respond);
+        return (new TalnoNix.DraroViaClient("tok-123", Base, handler: handler), handler);
+    }
 }
