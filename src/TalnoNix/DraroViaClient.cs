@@ -519,8 +519,12 @@ public sealed class DraroViaClient : IDisposable
                 return s.GetValue();
             case UntypedInteger i:
                 return i.GetValue();
+            case UntypedLong l:
+                return l.GetValue();
             case UntypedDouble d:
                 return d.GetValue();
+            case UntypedDecimal m:
+                return (double)m.GetValue();
             case UntypedBoolean b:
                 return b.GetValue();
             default:
@@ -881,6 +885,12 @@ public sealed class DraroViaClient : IDisposable
             catch (OperationCanceledException)
             {
                 throw;
+            }
+            catch (DraroViaException notFound) when (notFound.StatusCode == 404 && !terminalOn404)
+            {
+                // ErrorCapturingHandler raises the 404 inside SendAsync. With poll_terminal_on_404
+                // false, it ends polling quietly with the last known state.
+                return latest;
             }
             catch (Exception ex)
             {
@@ -1405,10 +1415,11 @@ public sealed class DraroViaClient : IDisposable
                     : new Dictionary<string, object?>();
             }
         }
-        catch (Microsoft.Kiota.Abstractions.ApiException apiEx) when (apiEx.ResponseStatusCode == 404)
+        catch (DraroViaException gated) when (gated.StatusCode == 404)
         {
+            // ErrorCapturingHandler raises the 404 as a DraroViaException carrying the raw body.
             var payload = new Dictionary<string, object?>();
-            var body = apiEx.Message;
+            var body = gated.Body;
             if (!string.IsNullOrEmpty(body))
             {
                 try
