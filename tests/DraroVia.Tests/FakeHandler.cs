@@ -39,8 +39,15 @@ public sealed class FakeHandler : HttpMessageHandler
         return _respond(sent);
     }
 
-    public static HttpResponseMessage Json(string json, int status = 200, string contentType = "application/json")
-        => new((HttpStatusCode)status) { Content = new StringContent(json, Encoding.UTF8, contentType) };
+    public static HttpResponseMessage Json(string json, int status = 200, string contentType = "application/json", string? retryAfter = null)
+    {
+        var response = new HttpResponseMessage((HttpStatusCode)status) { Content = new StringContent(json, Encoding.UTF8, contentType) };
+        if (retryAfter != null)
+        {
+            response.Headers.TryAddWithoutValidation("Retry-After", retryAfter);
+        }
+        return response;
+    }
 
     /// <summary>A client over a fake handler that answers every request with the given function.</summary>
     public static (TalnoNix.DraroViaClient Client, FakeHandler Handler) Client(Func<Sent, HttpResponseMessage> respond)
