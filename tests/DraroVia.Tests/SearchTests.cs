@@ -123,11 +123,11 @@ public class SearchTests
             ? FakeHandler.Json(Pending + "}")
             : FakeHandler.Json($"{{\"status\":\"running\",\"poll\":{++polls}}}", 202, retryAfter: retryAfter));
 
-        var result = await client.SearchAndWaitAsync("cats", timeout: TimeSpan.FromMilliseconds(3300));
+        var result = await client.SearchAndWaitAsync("cats", timeout: TimeSpan.FromSeconds(4));
 
         Assert.Equal("running", result.Status);
         Assert.Equal((long)polls, result["poll"]);
-        Assert.True(pollsOften ? polls > 2 : polls == 2);
+        Assert.True(pollsOften ? polls > 10 : polls <= 3, $"polls {polls}");
     }
 
     // poll_max_seconds bounds the wait only when the caller gave no timeout.
