@@ -114,20 +114,27 @@ public class SearchTests
     // Retry-After sets the wait (a negative one is zero; an HTTP date is not understood, so the
     // default applies, cut to the deadline).
     [Theory]
-    [InlineData("-3", true)]
-    [InlineData("Wed, 21 Oct 2015 07:28:00 GMT", false)]
-    public async Task DeadlineReturnsLastStateAndRetryAfterPacesPolls(string retryAfter, bool pollsOften)
+    [InlineData("-3", false)]
+    [InlineData("Wed, 21 Oct 2015 07:28:00 GMT", true)]
+    public async Task DeadlineReturnsLastStateAndRetryAfterPacesPolls(string retryAfter, bool waitsBeforeSecondPoll)
     {
-        var polls = 0;
-        var (client, handler) = FakeHandler.Client(s => s.Method == "POST"
-            ? FakeHandler.Json(Pending + "}")
-            : FakeHandler.Json($"{{\"status\":\"running\",\"poll\":{++polls}}}", 202, retryAfter: retryAfter));
+        var polls = new List<long>();
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        var (client, _) = FakeHandler.Client(s =>
+        {
+            if (s.Method == "POST")
+            {
+                return FakeHandler.Json(Pending + "}");
+            }
+            polls.Add(clock.ElapsedMilliseconds);
+            return FakeHandler.Json($"{{\"status\":\"running\",\"poll\":{polls.Count}}}", 202, retryAfter: retryAfter);
+        });
 
         var result = await client.SearchAndWaitAsync("cats", timeout: TimeSpan.FromSeconds(4));
 
         Assert.Equal("running", result.Status);
-        Assert.Equal((long)polls, result["poll"]);
-        Assert.True(pollsOften ? polls > 10 : polls <= 3, $"polls {polls}");
+        Assert.Equal((long)polls.Count, result["poll"]);
+        Assert.Equal(waitsBeforeSecondPoll, polls[1] - polls[0] > 500);
     }
 
     // poll_max_seconds bounds the wait only when the caller gave no timeout.
