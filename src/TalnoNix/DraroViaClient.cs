@@ -525,6 +525,8 @@ public sealed class DraroViaClient : IDisposable
                 return d.GetValue();
             case UntypedDecimal m:
                 return (double)m.GetValue();
+            case UntypedFloat f:
+                return (double)f.GetValue();
             case UntypedBoolean b:
                 return b.GetValue();
             default:
