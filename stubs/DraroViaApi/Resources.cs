@@ -115,7 +115,7 @@ public static class Resources
                 var results = await Web.CrawlAsync(seeds, maxDepth, maxUrls, token);
                 lock (Gate)
                 {
-                    if (run.Data["status"] as string != "running")
+                    if (token.IsCancellationRequested || run.Data["status"] as string != "running")
                     {
                         return;
                     }
@@ -344,6 +344,7 @@ public static class Resources
 
         app.MapPost("/v1/sessions/{profileId}/recording/{action:regex(^(start|stop)$)}", (HttpContext ctx, string profileId, string action) =>
         {
+            profileId = Key(profileId);
             lock (Gate)
             {
                 var recording = WorkspaceRecording.TryGetValue(profileId, out var rec);
@@ -928,7 +929,7 @@ public static class Resources
                 return action switch
                 {
                     "url" => Results.Json(new { session_id = sessionId, url = page!.Url, status_code = page.Status, title = page.Title, error = page.Error }),
-                    "frame" => Results.Json(new { session_id = sessionId, url = browser.Page?.Url ?? "about:blank", format = "png", quality = body.Int("quality", 80), data = Convert.ToBase64String(Placeholder.Png()) }),
+                    "frame" => Results.Json(new { session_id = sessionId, url = browser.Page?.Url ?? "about:blank", format = body.Str("format") == "jpeg" ? "jpeg" : "png", quality = body.Int("quality", 80), data = Convert.ToBase64String(body.Str("format") == "jpeg" ? Placeholder.Jpeg() : Placeholder.Png()) }),
                     _ => Results.Json(new { session_id = sessionId, accepted = true, @event = body.Fields() }),
                 };
             }
