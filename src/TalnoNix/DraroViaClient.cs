@@ -119,10 +119,17 @@ public sealed class DraroViaClient : IDisposable
             ProductName = UserAgentProduct,
             ProductVersion = SdkVersion,
         };
-        var handlers = KiotaClientFactory.CreateDefaultHandlers(new IRequestOption[] { uaHandlerOption });
-        // Capture RFC 7807 response bodies before Kiota strips error content. The innermost
-        // handler receives the raw response, so this is the reliable place to inspect bodies.
-        handlers.Add(new ErrorCapturingHandler());
+        // After its last retry the retry handler hands on the final 429/503/504 response
+        // instead of throwing, so ErrorCapturingHandler still raises its typed exception.
+        var retryOption = new RetryHandlerOption();
+        var retryOnStatus = retryOption.ShouldRetry;
+        retryOption.ShouldRetry = (delay, attempt, response) =>
+            attempt < retryOption.MaxRetry && retryOnStatus(delay, attempt, response);
+        var handlers = KiotaClientFactory.CreateDefaultHandlers(new IRequestOption[] { uaHandlerOption, retryOption });
+        // Capture RFC 7807 response bodies before Kiota strips error content. The outermost
+        // handler receives the final response, after the retry handler has retried
+        // 429, 503 and 504, so this is the reliable place to inspect bodies.
+        handlers.Insert(0, new ErrorCapturingHandler());
         _http = KiotaClientFactory.Create(handlers, handler);
         _http.Timeout = timeout ?? DefaultTimeout;
 

@@ -53,7 +53,7 @@ public class ClientTests
     }
 
     // J27: every status of 400 or more becomes its exception type, with the code, retryability
-    // and request id of the problem body.
+    // and request id of the problem body; 429 and 503 are first retried three times.
     [Theory]
     [InlineData(401, "unauthorized", typeof(AuthenticationException), false)]
     [InlineData(402, "payment_required", typeof(PaymentRequiredException), false)]
@@ -64,7 +64,7 @@ public class ClientTests
     public async Task ErrorStatusBecomesTypedException(int status, string code, Type type, bool retryable)
     {
         var body = $"{{\"title\":\"x\",\"status\":{status},\"code\":\"{code}\",\"instance\":\"req_42\"}}";
-        var (client, handler) = FakeHandler.Client(_ => FakeHandler.Json(body, status, "application/problem+json"));
+        var (client, handler) = FakeHandler.Client(_ => FakeHandler.Json(body, status, "application/problem+json", retryAfter: "0"));
 
         var ex = await Assert.ThrowsAnyAsync<DraroViaException>(() => client.ScrapeAsync("https://example.com"));
 
@@ -74,7 +74,7 @@ public class ClientTests
         Assert.Equal(retryable, ex.Retryable);
         Assert.Equal("req_42", ex.RequestId);
         Assert.Equal(body, ex.Body);
-        Assert.Single(handler.Requests);
+        Assert.Equal(status is 429 or 503 ? 4 : 1, handler.Requests.Count);
     }
 
     // Without a string "code" the status decides it; a body that is not JSON gives no request id.
@@ -87,7 +87,7 @@ public class ClientTests
     [InlineData(418, "{\"instance\":7}", "bad_request", false)]
     public async Task CodeFallsBackToStatus(int status, string body, string code, bool retryable)
     {
-        var (client, _) = FakeHandler.Client(_ => FakeHandler.Json(body, status, "text/plain"));
+        var (client, _) = FakeHandler.Client(_ => FakeHandler.Json(body, status, "text/plain", retryAfter: "0"));
 
         var ex = await Assert.ThrowsAnyAsync<DraroViaException>(() => client.MeAsync());
 

@@ -36,7 +36,10 @@ public sealed class FakeHandler : HttpMessageHandler
         var body = request.Content == null ? string.Empty : await request.Content.ReadAsStringAsync(cancellationToken);
         var sent = new Sent(request.Method.Method, request.RequestUri!, headers, body);
         Requests.Add(sent);
-        return _respond(sent);
+        // Like a real handler, the response carries its request; the retry handler resends it.
+        var response = _respond(sent);
+        response.RequestMessage ??= request;
+        return response;
     }
 
     public static HttpResponseMessage Json(string json, int status = 200, string contentType = "application/json", string? retryAfter = null)

@@ -39,7 +39,7 @@ public class SyncClientTests
     public void BlockingCallsThrowTheSameExceptions(int status, Type type)
     {
         var handler = new FakeHandler(_ => FakeHandler.Json(
-            status == 200 ? "{\"status\":\"failed\",\"result_error\":{\"code\":\"blocked\"}}" : "{\"code\":\"x\"}", status));
+            status == 200 ? "{\"status\":\"failed\",\"result_error\":{\"code\":\"blocked\"}}" : "{\"code\":\"x\"}", status, retryAfter: "0"));
         using var client = new DraroViaSyncClient("tok-123", FakeHandler.Base, handler: handler);
 
         Assert.IsType(type, Record.Exception(() => client.Scrape("https://a.test")));
