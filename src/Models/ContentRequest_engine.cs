@@ -15,12 +15,4 @@ namespace DraroVia.Models
         [EnumMember(Value = "webkit")]
         Webkit,
     }
-    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
-    public enum ContentRequest_format
-    {
-        [EnumMember(Value = "html")]
-        Html,
-        [EnumMember(Value = "markdown")]
-        Markdown,
-    }
 }

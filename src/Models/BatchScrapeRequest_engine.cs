@@ -15,14 +15,4 @@ namespace DraroVia.Models
         [EnumMember(Value = "webkit")]
         Webkit,
     }
-    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
-    public enum BatchScrapeRequest_output_format
-    {
-        [EnumMember(Value = "html")]
-        Html,
-        [EnumMember(Value = "markdown")]
-        Markdown,
-        [EnumMember(Value = "both")]
-        Both,
-    }
 }

@@ -11,14 +11,4 @@ namespace DraroVia.Models
         [EnumMember(Value = "async")]
         Async,
     }
-    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
-    public enum AgentRequest_task_steps_type
-    {
-        [EnumMember(Value = "act")]
-        Act,
-        [EnumMember(Value = "observe")]
-        Observe,
-        [EnumMember(Value = "extract")]
-        Extract,
-    }
 }
