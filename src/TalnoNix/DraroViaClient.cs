@@ -176,11 +176,11 @@ public sealed class DraroViaClient : IDisposable
         public AllowedHostsValidator AllowedHostsValidator { get; } = new AllowedHostsValidator(null);
         public StaticTokenProvider(string token) => _token = token;
 
-        public System.Threading.Tasks.Task<string> GetAuthorizationTokenAsync(
+        public Task<string> GetAuthorizationTokenAsync(
             Uri uri,
             Dictionary<string, object>? additionalAuthenticationContext = null,
             CancellationToken cancellationToken = default)
-            => System.Threading.Tasks.Task.FromResult(_token);
+            => Task.FromResult(_token);
     }
 
     /// <summary>
@@ -245,12 +245,12 @@ public sealed class DraroViaClient : IDisposable
 
             return status switch
             {
-                401 => new AuthenticationException(body ?? string.Empty, resolved, retryable, requestId),
-                402 => new PaymentRequiredException(body ?? string.Empty, resolved, retryable, requestId),
-                422 => new InvalidRequestException(body ?? string.Empty, resolved, retryable, requestId),
-                429 => new RateLimitException(body ?? string.Empty, resolved, retryable, requestId),
-                >= 500 => new ApiException(status, body ?? string.Empty, resolved, retryable, requestId),
-                _ => new DraroViaException(body ?? string.Empty, status, body, resolved, retryable, requestId),
+                401 => new AuthenticationException(body, resolved, retryable, requestId),
+                402 => new PaymentRequiredException(body, resolved, retryable, requestId),
+                422 => new InvalidRequestException(body, resolved, retryable, requestId),
+                429 => new RateLimitException(body, resolved, retryable, requestId),
+                >= 500 => new ApiException(status, body, resolved, retryable, requestId),
+                _ => new DraroViaException(body, status, body, resolved, retryable, requestId),
             };
         }
 
@@ -580,7 +580,6 @@ public sealed class DraroViaClient : IDisposable
         }
         try
         {
-            using var ms = new MemoryStream();
             var writer = new JsonSerializationWriter();
             writer.WriteObjectValue(null, p);
             using var content = writer.GetSerializedContent();
