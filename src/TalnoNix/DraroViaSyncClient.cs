@@ -27,17 +27,17 @@ public sealed class DraroViaSyncClient : IDisposable
     /// Every wrapper property is assigned once in the constructor and never replaced, so references
     /// taken from them stay valid for this instance's lifetime.
     /// </summary>
-    public DraroViaSyncClient.CrawlRunsSync CrawlRuns { get; }
-    public DraroViaSyncClient.SessionsSync Sessions { get; }
-    public DraroViaSyncClient.ProfilesSync Profiles { get; }
-    public DraroViaSyncClient.WebhooksSync Webhooks { get; }
-    public DraroViaSyncClient.SchedulesSync Schedules { get; }
-    public DraroViaSyncClient.DatasetsSync Datasets { get; }
-    public DraroViaSyncClient.RecordingsSync Recordings { get; }
-    public DraroViaSyncClient.KVSync Kv { get; }
-    public DraroViaSyncClient.CdpSync Cdp { get; }
-    public DraroViaSyncClient.PageSync Page { get; }
-    public DraroViaSyncClient.DownloadsSync Downloads { get; }
+    public CrawlRunsSync CrawlRuns { get; }
+    public SessionsSync Sessions { get; }
+    public ProfilesSync Profiles { get; }
+    public WebhooksSync Webhooks { get; }
+    public SchedulesSync Schedules { get; }
+    public DatasetsSync Datasets { get; }
+    public RecordingsSync Recordings { get; }
+    public KVSync Kv { get; }
+    public CdpSync Cdp { get; }
+    public PageSync Page { get; }
+    public DownloadsSync Downloads { get; }
 
     public DraroViaSyncClient(
         string? token = null,
@@ -49,18 +49,18 @@ public sealed class DraroViaSyncClient : IDisposable
         // of its sub-clients. All wrappers therefore share this single instance and its
         // configuration. Null arguments are passed through unchanged, so any defaults come from
         // DraroViaClient.
-        _async         = new DraroViaClient(token, baseUrl, timeout, handler);
-        CrawlRuns = new DraroViaSyncClient.CrawlRunsSync(_async.CrawlRuns);
-        Sessions = new DraroViaSyncClient.SessionsSync(_async.Sessions);
-        Profiles = new DraroViaSyncClient.ProfilesSync(_async.Profiles);
-        Webhooks = new DraroViaSyncClient.WebhooksSync(_async.Webhooks);
-        Schedules = new DraroViaSyncClient.SchedulesSync(_async.Schedules);
-        Datasets = new DraroViaSyncClient.DatasetsSync(_async.Datasets);
-        Recordings = new DraroViaSyncClient.RecordingsSync(_async.Recordings);
-        Kv = new DraroViaSyncClient.KVSync(_async.Kv);
-        Cdp = new DraroViaSyncClient.CdpSync(_async.Cdp);
-        Page = new DraroViaSyncClient.PageSync(_async.Page);
-        Downloads = new DraroViaSyncClient.DownloadsSync(_async.Downloads);
+        _async = new DraroViaClient(token, baseUrl, timeout, handler);
+        CrawlRuns = new CrawlRunsSync(_async.CrawlRuns);
+        Sessions = new SessionsSync(_async.Sessions);
+        Profiles = new ProfilesSync(_async.Profiles);
+        Webhooks = new WebhooksSync(_async.Webhooks);
+        Schedules = new SchedulesSync(_async.Schedules);
+        Datasets = new DatasetsSync(_async.Datasets);
+        Recordings = new RecordingsSync(_async.Recordings);
+        Kv = new KVSync(_async.Kv);
+        Cdp = new CdpSync(_async.Cdp);
+        Page = new PageSync(_async.Page);
+        Downloads = new DownloadsSync(_async.Downloads);
     }
 
     /// <summary>
