@@ -8,7 +8,7 @@ namespace DraroVia.Tests;
 
 public class ClientTests
 {
-    // J1: token and base URL from the arguments or the environment, Bearer and User-Agent on
+    // Token and base URL from the arguments or the environment, Bearer and User-Agent on
     // every request, no token at all refused, Dispose closing the client.
     [Fact]
     public async Task ConnectsWithTokenFromEnvironmentAndSendsUserAgent()
@@ -52,7 +52,7 @@ public class ClientTests
         Assert.Equal(0, ex.StatusCode);
     }
 
-    // J27: every status of 400 or more becomes its exception type, with the code, retryability
+    // Every status of 400 or more becomes its exception type, with the code, retryability
     // and request id of the problem body; 429 and 503 are first retried three times.
     [Theory]
     [InlineData(401, "unauthorized", typeof(AuthenticationException), false)]

@@ -9,7 +9,7 @@ namespace DraroVia.Tests;
 
 public class CrawlRunsTests
 {
-    // J15: crawl runs, in the order a user makes the calls.
+    // Crawl runs, in the order a user makes the calls.
     [Fact]
     public async Task CrawlRunLifecycle()
     {

@@ -10,7 +10,7 @@ namespace DraroVia.Tests;
 
 public class GeneratedClientTests
 {
-    // J29: the generated client used directly by a caller.
+    // The generated client used directly by a caller.
     [Fact]
     public async Task ExtractThroughGeneratedBuildersSendsBodyAndReturnsFields()
     {

@@ -18,7 +18,7 @@ public class LaneTests
         return d;
     }
 
-    // J6: structured extraction.
+    // Structured extraction.
     [Fact]
     public async Task ExtractSendsSchemaAndReturnsEveryField()
     {
@@ -45,7 +45,7 @@ public class LaneTests
         Assert.Equal("failed", (await failing.ExtractAsync("https://x.test", schema, raiseOnResultError: false))["status"]);
     }
 
-    // J7: deep crawl and its status; a failed page inside "results" raises.
+    // Deep crawl and its status; a failed page inside "results" raises.
     [Fact]
     public async Task CrawlStartsAndReadsStatus()
     {
@@ -74,7 +74,7 @@ public class LaneTests
         Assert.Equal("r", (await failing.CrawlAsync("https://a.test", raiseOnResultError: false)).RunId);
     }
 
-    // J8: map a site; its links become the results.
+    // Map a site; its links become the results.
     [Fact]
     public async Task MapReturnsLinksAsResults()
     {
@@ -90,7 +90,7 @@ public class LaneTests
         await Assert.ThrowsAsync<ArgumentException>(() => client.MapAsync(""));
     }
 
-    // J10 and J11: PDF and screenshot bytes, with Accept following the format.
+    // PDF and screenshot bytes, with Accept following the format.
     [Fact]
     public async Task PdfAndScreenshotReturnRawBytes()
     {
@@ -118,7 +118,7 @@ public class LaneTests
         await Assert.ThrowsAsync<ArgumentException>(() => client.PdfAsync(""));
     }
 
-    // J12: an agent task.
+    // An agent task.
     [Fact]
     public async Task AgentSendsTaskAndProviderConfig()
     {
@@ -139,7 +139,7 @@ public class LaneTests
         await Assert.ThrowsAsync<ArgumentException>(() => client.AgentAsync("https://a.test", ""));
     }
 
-    // J12: an account without the agent gets the payload back instead of an exception.
+    // An account without the agent gets the payload back instead of an exception.
     [Theory]
     [InlineData("{\"type\":\"about:blank\",\"title\":\"Not Found\",\"detail\":\"agent not enabled for this account\",\"status\":404,\"code\":\"not_found\"}",
         "agent not enabled for this account")]
@@ -154,7 +154,7 @@ public class LaneTests
         Assert.Equal(404, Convert.ToInt32(payload["status"]));
     }
 
-    // J13: the account and its usage.
+    // The account and its usage.
     [Fact]
     public async Task AccountAndUsage()
     {

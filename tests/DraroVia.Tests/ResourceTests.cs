@@ -22,7 +22,7 @@ public class ResourceTests
     private static object? BodyOf(Dictionary<string, object?> answer, string key) =>
         ((Dictionary<string, object?>)answer["body"]!).GetValueOrDefault(key);
 
-    // J16: browser sessions.
+    // Browser sessions.
     [Fact]
     public async Task SessionCalls()
     {
@@ -54,7 +54,7 @@ public class ResourceTests
         await Assert.ThrowsAsync<ArgumentException>(() => sessions.ExtendAsync("", 5));
     }
 
-    // J17: profiles.
+    // Profiles.
     [Fact]
     public async Task ProfileCalls()
     {
@@ -74,7 +74,7 @@ public class ResourceTests
         await Assert.ThrowsAsync<ArgumentException>(() => profiles.GetAsync(""));
     }
 
-    // J18: webhooks, in the shapes of the typed models.
+    // Webhooks, in the shapes of the typed models.
     [Fact]
     public async Task WebhookCalls()
     {
@@ -116,7 +116,7 @@ public class ResourceTests
         await Assert.ThrowsAsync<ArgumentException>(() => webhooks.RetryDeliveryAsync(Id, ""));
     }
 
-    // J19: schedules.
+    // Schedules.
     [Fact]
     public async Task ScheduleCalls()
     {
@@ -158,7 +158,7 @@ public class ResourceTests
         Assert.Equal(before, task?.Count);
     }
 
-    // J20: datasets; a name with '/' stays one path segment.
+    // Datasets; a name with '/' stays one path segment.
     [Fact]
     public async Task DatasetCalls()
     {
@@ -178,7 +178,7 @@ public class ResourceTests
         await Assert.ThrowsAsync<ArgumentNullException>(() => datasets.AppendAsync("d", null!));
     }
 
-    // J21: recordings and visual replay.
+    // Recordings and visual replay.
     [Fact]
     public async Task RecordingCalls()
     {
@@ -214,7 +214,7 @@ public class ResourceTests
         Assert.Equal(query, handler.Last.Url.Query);
     }
 
-    // J22: key-value store.
+    // Key-value store.
     [Fact]
     public async Task KvCalls()
     {
@@ -228,7 +228,7 @@ public class ResourceTests
         await Assert.ThrowsAsync<ArgumentException>(() => client.Kv.GetAsync(""));
     }
 
-    // J23: CDP control.
+    // CDP control.
     [Fact]
     public async Task CdpCalls()
     {
@@ -242,7 +242,7 @@ public class ResourceTests
         Assert.Empty((Dictionary<string, object?>)(await client.Cdp.FrameAsync())["body"]!);
     }
 
-    // J24: page actions.
+    // Page actions.
     [Fact]
     public async Task PageCalls()
     {
@@ -266,7 +266,7 @@ public class ResourceTests
         await Assert.ThrowsAsync<ArgumentNullException>(() => page.EvalAsync(null!));
     }
 
-    // J25: downloads; a non-object answer comes back under "data".
+    // Downloads; a non-object answer comes back under "data".
     [Fact]
     public async Task DownloadCalls()
     {
@@ -281,7 +281,7 @@ public class ResourceTests
         await Assert.ThrowsAsync<ArgumentException>(() => client.Downloads.GetAsync(""));
     }
 
-    // J26: storage states; an empty profile id is left out of the body.
+    // Storage states; an empty profile id is left out of the body.
     [Fact]
     public async Task StorageStateCalls()
     {

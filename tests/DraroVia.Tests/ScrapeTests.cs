@@ -8,7 +8,7 @@ namespace DraroVia.Tests;
 
 public class ScrapeTests
 {
-    // J2: scrape a URL through the client a user builds.
+    // Scrape a URL through the client a user builds.
     [Fact]
     public async Task ScrapeSendsDefaultsWithTokenAndReturnsContent()
     {
@@ -77,7 +77,7 @@ public class ScrapeTests
         Assert.Null(result.Content);
     }
 
-    // J9: readable content, with "content" taken from the format's field, else markdown, html,
+    // Readable content, with "content" taken from the format's field, else markdown, html,
     // text, and an existing "content" kept.
     [Theory]
     [InlineData("{\"format\":\"text\",\"text\":\"t\",\"markdown\":\"m\"}", "t")]
@@ -98,7 +98,7 @@ public class ScrapeTests
         Assert.Equal(5, handler.Last.Json.GetProperty("wait_ms").GetInt32());
     }
 
-    // J14: batch scrape.
+    // Batch scrape.
     [Fact]
     public async Task BatchScrapeSendsEveryUrl()
     {

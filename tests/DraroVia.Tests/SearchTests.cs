@@ -11,7 +11,7 @@ public class SearchTests
 {
     private const string Pending = "{\"job_id\":\"j1\",\"status\":\"pending\",\"poll_url\":\"/v1/search/jobs/j1\"";
 
-    // J3: web search; query and engine always on the result, the provider key as its own header.
+    // Web search; query and engine always on the result, the provider key as its own header.
     [Fact]
     public async Task SearchSendsQueryAndProviderKey()
     {
@@ -35,7 +35,7 @@ public class SearchTests
         Assert.False(handler.Last.Headers.ContainsKey("X-Provider-Authorization"));
     }
 
-    // J4: search and wait, polling poll_url until a terminal answer.
+    // Search and wait, polling poll_url until a terminal answer.
     [Fact]
     public async Task SearchWithWaitPollsUntilDone()
     {
@@ -56,7 +56,7 @@ public class SearchTests
         Assert.Equal("Bearer pk", handler.Last.Headers["X-Provider-Authorization"]);
     }
 
-    // J5: a search job's state.
+    // A search job's state.
     [Fact]
     public async Task SearchJobReadsTheJob()
     {
@@ -152,7 +152,7 @@ public class SearchTests
         Assert.Equal(3, handler.Requests.Count);
     }
 
-    // J4: a 404 while polling ends quietly when the job says poll_terminal_on_404 false.
+    // A 404 while polling ends quietly when the job says poll_terminal_on_404 false.
     [Fact]
     public async Task PollingEndsWithLastStateOn404WhenNotTerminal()
     {

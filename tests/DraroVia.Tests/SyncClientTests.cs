@@ -7,7 +7,7 @@ namespace DraroVia.Tests;
 
 public class SyncClientTests
 {
-    // J28: the blocking client gives the async client's results.
+    // The blocking client gives the async client's results.
     [Fact]
     public void BlockingCallsReturnTheSameResults()
     {
